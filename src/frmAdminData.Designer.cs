@@ -28,8 +28,8 @@ namespace JALVONOR
             cmdAdd.Name = "cmdAdd";
             cmdAdd.Size = new System.Drawing.Size(75, 23);
             cmdAdd.TabIndex = 1;
+            cmdAdd.Text = "Add";
             cmdAdd.UseVisualStyleBackColor = true;
-            cmdAdd.Visible = false;
             cmdAdd.Click += cmdAdd_Click;
             //
             //cmdRemove

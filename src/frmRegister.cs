@@ -396,7 +396,7 @@ namespace JALVONOR {
             this.txtRail.Visible = false;
             this.dtaRail.Visible = true;
             this.txtRail.Text = "";
-            this.dtaRail.SelectedIndex = 0;
+            this.dtaRail.SelectedIndex = Math.Min(0, this.dtaRail.Items.Count - 1);
         }
 
         private void optYardOp_CheckedChanged(object sender, EventArgs e) {
@@ -406,7 +406,7 @@ namespace JALVONOR {
             this.txtRail.Visible = false;
             this.dtaRail.Visible = true;
             this.txtRail.Text = "";
-            this.dtaRail.SelectedIndex = 0;
+            this.dtaRail.SelectedIndex = Math.Min(0, this.dtaRail.Items.Count - 1);
             this.txtUser.Text = "";
             this.txtPass.Text = "";
         }
@@ -418,7 +418,7 @@ namespace JALVONOR {
             this.txtRail.Visible = false;
             this.dtaRail.Visible = true;
             this.txtRail.Text = "";
-            this.dtaRail.SelectedIndex = 0;
+            this.dtaRail.SelectedIndex = Math.Min(0, this.dtaRail.Items.Count - 1);
             this.txtUser.Text = "";
             this.txtPass.Text = "";
         }
