@@ -78,7 +78,10 @@ namespace JALVONOR
             frm.strOp = "ChLg";
             frm.parentBuild = this;
             // Select only hides the form; Cancel closes it.
-            if (frm.ShowDialog() != DialogResult.Cancel)
+            bool cancelled = false;
+            frm.FormClosed += (s, a) => cancelled = true;
+            frm.ShowDialog();
+            if (!cancelled)
             {
                 DataSet dsLog = clsCommonCommands.getDataSet("SELECT * FROM [" + frmVar.strRail + "].[dbo].[ChangeLog] WHERE [Date]=@p0", frm.dbcOpt.Text);
                 dtaLog.DataSource = dsLog.Tables[0];

@@ -122,6 +122,12 @@ namespace JALVONOR.Tests
             }
         }
 
+        /// <summary>Lets the forms run until every dialog expected has been answered.</summary>
+        public static void WaitForAnswers()
+        {
+            WaitFor(() => pending.Count == 0, 60);
+        }
+
         /// <summary>The newest open form of the type, once it is shown.</summary>
         public static T Find<T>() where T : Form
         {
