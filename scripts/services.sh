@@ -4,7 +4,7 @@
 # DATA is the SQL Server stand-in's data folder; a new one gets sql/JALVONORMaster.sql.
 pids=()
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
-FTP_DIR="$ROOT/run/ftp"
+export FTP_DIR="$ROOT/run/ftp"
 mkdir -p "$FTP_DIR"
 
 init=""

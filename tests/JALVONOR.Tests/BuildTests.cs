@@ -26,14 +26,6 @@ namespace JALVONOR.Tests
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
         }
 
-        static T Loaded<T>(string list) where T : Form
-        {
-            T form = Ui.Find<T>();
-            form.Activate();
-            Ui.WaitFor(() => Ui.Get<ComboBox>(form, list).Items.Count > 0);
-            return form;
-        }
-
         [Fact]
         public void AutoInbound_InboundsTheTypedCars_AndRefusesNoIntention()
         {
@@ -48,7 +40,7 @@ namespace JALVONOR.Tests
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Outbound] VALUES ('CSX', '11/1/2026', 'Empty', '1', 'C1')");
 
                 Ui.Click(build, "cmdInbound");
-                frmDynaSel select = Loaded<frmDynaSel>("dbcOpt");
+                frmDynaSel select = Ui.Loaded<frmDynaSel>("dbcOpt");
                 select.dbcOpt.Text = "CSX";
                 Ui.Click(select, "cmdOK");
                 frmAI inbound = Ui.Find<frmAI>();
@@ -94,7 +86,7 @@ namespace JALVONOR.Tests
                 foreach (string option in new[] { "Csx", "ALL" })
                 {
                     Ui.Click(build, "cmdEmpty");
-                    frmDynaSel select = Loaded<frmDynaSel>("dbcOpt");
+                    frmDynaSel select = Ui.Loaded<frmDynaSel>("dbcOpt");
                     select.dbcOpt.Text = option;
                     Ui.Answer("Yes");
                     Ui.Click(select, "cmdOK");
@@ -190,7 +182,7 @@ namespace JALVONOR.Tests
 
                 ClickRow(Ui.Get<DataGridView>(main, "dtaCars"), 0);
                 Ui.Click(main, "cmdOutbound");
-                frmSetOutbound outbound = Loaded<frmSetOutbound>("cboDelivered");
+                frmSetOutbound outbound = Ui.Loaded<frmSetOutbound>("cboDelivered");
                 outbound.cboDelivered.SelectedIndex = 0;
                 outbound.txtDate.Text = "12/05/2026";
                 Ui.Click(outbound, "Command1");
@@ -213,7 +205,7 @@ namespace JALVONOR.Tests
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Railroads] VALUES ('CSX')");
 
                 Ui.Click(build, "cmdOutbound");
-                frmSetOutbound outbound = Loaded<frmSetOutbound>("cboDelivered");
+                frmSetOutbound outbound = Ui.Loaded<frmSetOutbound>("cboDelivered");
                 outbound.cboDelivered.SelectedIndex = 0;
                 outbound.txtDate.Text = "12/05/2026";
                 Ui.Click(outbound, "Command1");

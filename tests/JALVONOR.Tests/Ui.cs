@@ -136,6 +136,15 @@ namespace JALVONOR.Tests
             return form;
         }
 
+        /// <summary>The newest form of the type, once its list has loaded on Activated.</summary>
+        public static T Loaded<T>(string list) where T : Form
+        {
+            T form = Find<T>();
+            form.Activate();
+            WaitFor(() => Get<ComboBox>(form, list).Items.Count > 0);
+            return form;
+        }
+
         /// <summary>A form's control or field, public or not.</summary>
         public static T Get<T>(object form, string name)
         {

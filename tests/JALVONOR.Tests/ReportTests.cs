@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JALVONOR.Tests
+{
+    public class ReportTests
+    {
+        [Fact]
+        public void TransferReport_SavesThePdfOfTheStagedRows_AndClearsTheServer()
+        {
+            Ui.Run(() =>
+            {
+                string rail = Yard.NewName("Rail");
+                frmBuild build = Yard.Build(rail);
+                clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[ToSpot] VALUES ('S1', 'Mill', 'East')");
+                clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[InbCarCom] VALUES ('I1', 'Coal')");
+                clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[OtbCars] VALUES ('O1', 'T1', 'West', '3')");
+                string saved = Path.Combine(Path.GetTempPath(), rail + ".pdf");
+                string ftp = Environment.GetEnvironmentVariable("FTP_DIR");
+
+                Ui.Answer("OK", "abc");
+                Ui.Answer("OK");
+                Ui.Click(build, "cmdTrans");
+                Assert.Equal("Error", Ui.Answered.Last());
+
+                Ui.Answer("OK", "42");
+                Ui.Answer(dialog =>
+                {
+                    Button save = Ui.All<Button>(dialog).FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                    if (save == null) return false;
+                    Ui.All<ComboBox>(dialog).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = saved;
+                    save.PerformClick();
+                    return true;
+                });
+                Ui.Answer("No");
+                Ui.Click(build, "cmdTrans");
+                Ui.WaitForAnswers();
+                Ui.WaitFor(() => Directory.GetFiles(ftp).Length == 0);
+
+                string pdf = File.ReadAllText(saved);
+                Assert.StartsWith("%PDF", pdf);
+                Assert.Contains("transfer 42", pdf);
+                Assert.Contains("S1  Mill  East", pdf);
+                Assert.Contains("I1  Coal", pdf);
+                Assert.Contains("O1  T1  West  3", pdf);
+                foreach (string table in new[] { "ToSpot", "InbCarCom", "OtbCars" })
+                {
+                    Assert.Empty(Ui.Query("SELECT * FROM [JALVONORMaster].[dbo].[" + table + "]").Rows);
+                }
+            });
+        }
+    }
+}
