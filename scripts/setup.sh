@@ -5,7 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 
 packages="mono-devel libmono-system-windows-forms4.0-cil libmono-system-data4.0-cil
-  libmono-system-servicemodel4.0a-cil libgdiplus xvfb openbox python3-pyftpdlib x11-apps"
+  libmono-system-servicemodel4.0a-cil libgdiplus xvfb openbox python3-pyftpdlib"
 missing=""
 for p in $packages; do
   dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"

@@ -181,7 +181,7 @@ namespace JALVONOR
                         SqlDataReader CarReader = null;
 
                         CarCommand.Connection = CarConnection;
-                        CarCommand.CommandText = "SELECT * FROM [" + frmVar.strRail + "].[dbo].[CarTypes]";
+                        CarCommand.CommandText = "SELECT * FROM [" + frmVar.strRail + "].[dbo].[CarTypes] WHERE [Type] <> ''";
                         CarConnection.Open();
 
                         SqlConnection ContConnection = new SqlConnection(frmSplash.ConnectString());  //Contents
@@ -199,7 +199,7 @@ namespace JALVONOR
                         IndConnection.Open();
 
                         CarReader = CarCommand.ExecuteReader();                      
-                        // First pass: for every car in CarTypes, add one InbCarCom row (CarID,
+                        // First pass: for every typed car in CarTypes, add one InbCarCom row (CarID,
                         // Contents) for each Contents row whose Type equals the car's type. A car
                         // whose type has no Contents rows gets no InbCarCom rows, so the second
                         // pass never sees it and it is not inbounded.

@@ -27,7 +27,7 @@ namespace JALVONOR.Tests
         }
 
         [Fact]
-        public void AutoInbound_InboundsTheTypedCars_AndRefusesNoIntention()
+        public void AutoInbound_InboundsTheTypedCarsOnly_AndRefusesNoIntention()
         {
             Ui.Run(() =>
             {
@@ -37,6 +37,7 @@ namespace JALVONOR.Tests
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Contents] VALUES ('Paper', 'XM')");
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Industries] VALUES ('Mill', 'East', 'Paper')");
                 AddCar(rail, "C1", "CSX", "Outbound", "Empty", "1/1/2001");
+                AddCar(rail, "C9", "CSX", "Outbound", "Empty", "1/1/2001");
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Outbound] VALUES ('CSX', '11/1/2026', 'Empty', '1', 'C1')");
 
                 Ui.Click(build, "cmdInbound");
@@ -64,6 +65,7 @@ namespace JALVONOR.Tests
                 Assert.Equal(new object[] { "CSX", "Inbound", "0", "", "0", "00:00", "1/1/2001", "C1" }, Row(rail, "Position", "C1").ItemArray);
                 Assert.Equal(new object[] { "CSX", "12/1/2026", "Mill", "East", "Paper", "LI/EO", "", "", "", "C1" }, Row(rail, "Inbound", "C1").ItemArray);
                 Assert.Equal("0", Row(rail, "Outbound", "C1")["Current"]);
+                Assert.Equal("Outbound", Row(rail, "Basic", "C9")["LocationDistrict"]);
                 Assert.Empty(Ui.Query("SELECT * FROM [" + rail + "].[dbo].[CarTypes]").Rows);
                 Assert.True(build.Visible);
             });

@@ -5,7 +5,7 @@ namespace JALVONOR.Tests
     public class LoginTests
     {
         [Fact]
-        public void LogsInToTheUsersRailroad_AndRefusesAWrongPassword()
+        public void LogsInToTheUsersRailroad_AndRefusesAnEmptyFieldOrAWrongPassword()
         {
             Ui.Run(() =>
             {
@@ -13,6 +13,10 @@ namespace JALVONOR.Tests
                 frmLogin login = Yard.NewRailroad(rail, rail + "u", "secret");
 
                 Ui.Type(login, "txtUser", rail + "u");
+                Ui.Answer("OK");
+                Ui.Click(login, "cmdLogin");
+                Assert.Equal("Error", System.Linq.Enumerable.Last(Ui.Answered));
+
                 Ui.Type(login, "txtPass", "wrong");
                 Ui.Answer("OK");
                 Ui.Click(login, "cmdLogin");
