@@ -77,11 +77,12 @@ namespace JALVONOR
             frmDynaSel frm = new frmDynaSel();
             frm.strOp = "ChLg";
             frm.parentBuild = this;
-            // Select only hides the form; Cancel closes it.
-            bool cancelled = false;
-            frm.FormClosed += (s, a) => cancelled = true;
-            frm.ShowDialog();
-            if (!cancelled)
+            // Select only hides the form; Cancel closes it. Mono enables the windows that
+            // ShowDialog disabled only when the dialog closes, so the hidden form closes as OK.
+            bool closed = false;
+            frm.FormClosed += (s, a) => closed = true;
+            frm.VisibleChanged += (s, a) => { if (!frm.Visible && !closed) frm.DialogResult = DialogResult.OK; };
+            if (frm.ShowDialog() == DialogResult.OK)
             {
                 DataSet dsLog = clsCommonCommands.getDataSet("SELECT * FROM [" + frmVar.strRail + "].[dbo].[ChangeLog] WHERE [Date]=@p0", frm.dbcOpt.Text);
                 dtaLog.DataSource = dsLog.Tables[0];

@@ -102,7 +102,7 @@ namespace JALVONOR.Tests
         }
 
         [Fact]
-        public void ChangeLog_ShowsTheChosenDatesEntries()
+        public void ChangeLog_ShowsTheChosenDatesEntries_AndLeavesTheWindowsUsable()
         {
             Ui.Run(() =>
             {
@@ -110,19 +110,28 @@ namespace JALVONOR.Tests
                 frmBuild build = Yard.Build(rail);
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[ChangeLog] VALUES ('C1', 'Inbound', '12/1/2026', 'bob')");
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[ChangeLog] VALUES ('C2', 'Outbound', '12/2/2026', 'bob')");
+                Yard.Sql(rail, "INSERT INTO [R].[dbo].[Railroads] VALUES ('CSX')");
+                DataGridView grid = Ui.Get<DataGridView>(build, "dtaLog");
 
-                Ui.Answer(dialog =>
+                foreach (string button in new[] { "cmdCancel", "cmdOK" })
                 {
-                    frmDynaSel select = dialog as frmDynaSel;
-                    if (select == null || select.dbcOpt.Items.Count == 0) return false;
-                    select.dbcOpt.Text = "12/2/2026";
-                    Ui.Click(select, "cmdOK");
-                    return true;
-                });
-                Ui.Click(build, "cmdChLg");
+                    Ui.Answer(dialog =>
+                    {
+                        frmDynaSel select = dialog as frmDynaSel;
+                        if (select == null || select.dbcOpt.Items.Count == 0) return false;
+                        select.dbcOpt.Text = "12/2/2026";
+                        Ui.Click(select, button);
+                        return true;
+                    });
+                    Ui.Click(build, "cmdChLg");
+                    if (button == "cmdCancel") Assert.Null(grid.DataSource);
+                }
 
-                DataTable log = (DataTable)Ui.Get<DataGridView>(build, "dtaLog").DataSource;
-                Assert.Equal("C2", log.Rows.Cast<DataRow>().Single()["IDAffected"]);
+                Assert.Equal("C2", ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Single()["IDAffected"]);
+                Assert.True(build.Enabled);
+                Assert.True(Ui.Find<frmMain>().Enabled);
+                Ui.Click(build, "cmdInbound");
+                Assert.Equal("Auto-Inbound", Ui.Loaded<frmDynaSel>("dbcOpt").Text);
             });
         }
 
