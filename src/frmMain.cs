@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace JALVONOR
@@ -24,10 +25,22 @@ namespace JALVONOR
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Wired to Activated, so the list is the current Basic table whenever the user comes
+        /// back. A changed table is shown anew and a car clicked in the old list is no longer
+        /// current; an unchanged one stays, with the click that activated the window.
+        /// </summary>
         public void frmMain_Load(object sender, EventArgs e)
         {
-            DataSet dsCars = clsCommonCommands.getDataSet("SELECT * FROM [" + frmVar.strRail + "].[dbo].[Basic]");
-            dtaCars.DataSource = dsCars.Tables[0];
+            DataTable cars = clsCommonCommands.getDataSet("SELECT * FROM [" + frmVar.strRail + "].[dbo].[Basic]").Tables[0];
+            DataTable shown = dtaCars.DataSource as DataTable;
+            if (shown != null && shown.Rows.Count == cars.Rows.Count &&
+                Enumerable.Range(0, cars.Rows.Count).All(i => cars.Rows[i].ItemArray.SequenceEqual(shown.Rows[i].ItemArray)))
+            {
+                return;
+            }
+            CurrentID = null;
+            dtaCars.DataSource = cars;
         }
 
         private void dtaCars_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -131,7 +144,7 @@ namespace JALVONOR
             this.Name = "frmMain";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "JALVONOR";
-            this.Load += new EventHandler(this.frmMain_Load);
+            this.Activated += new EventHandler(this.frmMain_Load);
             this.FormClosed += new FormClosedEventHandler(this.frmMain_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.dtaCars)).EndInit();
             this.ResumeLayout(false);

@@ -189,9 +189,12 @@ namespace JALVONOR.Tests
                 frmMain main = Yard.LogIn(Yard.NewRailroad(rail, rail + "u", "pw"), rail + "u", "pw");
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Railroads] VALUES ('CSX')");
                 AddCar(rail, "C1", "Mill", "East", "Coal", "12/1/2026");
-                main.frmMain_Load(null, null);
+                DataGridView cars = Ui.Get<DataGridView>(main, "dtaCars");
+                main.Activate();
+                Ui.WaitFor(() => cars.Rows.Count == 1);
 
-                ClickRow(Ui.Get<DataGridView>(main, "dtaCars"), 0);
+                ClickRow(cars, 0);
+                main.frmMain_Load(null, null);
                 Ui.Click(main, "cmdOutbound");
                 frmSetOutbound outbound = Ui.Loaded<frmSetOutbound>("cboDelivered");
                 outbound.cboDelivered.SelectedIndex = 0;
@@ -203,6 +206,39 @@ namespace JALVONOR.Tests
                 Assert.Equal(new object[] { "CSX", "12/05/2026", "Coal", "1", "C1" }, Row(rail, "Outbound", "C1").ItemArray);
                 Assert.True(main.Visible);
                 Assert.True(main.Closed);
+            });
+        }
+
+        [Fact]
+        public void MainWindow_ListsTheCurrentCars_AndForgetsACarClickedBeforeItReloads()
+        {
+            Ui.Run(() =>
+            {
+                string rail = Yard.NewName("Rail");
+                frmMain main = Yard.LogIn(Yard.NewRailroad(rail, rail + "u", "pw"), rail + "u", "pw");
+                AddCar(rail, "C1", "Mill", "East", "Coal", "12/1/2026");
+                AddCar(rail, "C2", "Mill", "East", "Coal", "12/1/2026");
+                DataGridView cars = Ui.Get<DataGridView>(main, "dtaCars");
+                main.Activate();
+                Ui.WaitFor(() => cars.Rows.Count == 2);
+                ClickRow(cars, 1);
+
+                Ui.Click(main, "cmdRemove");
+                frmAdminData remove = Ui.Find<frmAdminData>();
+                remove.Activate();
+                DataGridView list = Ui.Get<DataGridView>(remove, "DataGrid1");
+                Ui.WaitFor(() => list.Rows.Count == 2);
+                list.CurrentCell = list[0, 1];
+                Ui.Click(remove, "cmdRemove");
+                Ui.Click(remove, "cmdBack");
+                main.Activate();
+                Ui.WaitFor(() => cars.Rows.Count == 1);
+                Assert.Equal("C1", cars.Rows[0].Cells["CarID"].Value);
+
+                Ui.Answer("OK");
+                Ui.Click(main, "cmdOutbound");
+                Assert.Equal("Error", Ui.Answered.Last());
+                Assert.True(main.Visible);
             });
         }
 
