@@ -19,6 +19,15 @@ namespace JALVONOR.Tests
             Yard.Sql(rail, "INSERT INTO [R].[dbo].[Position] VALUES (@p1, @p2, '0', '', '1', '08:00', @p3, @p0)", carID, location, district, spotDate);
         }
 
+        /// <summary>The main window's list, once the user's return to the window shows the count of cars.</summary>
+        static DataGridView Cars(frmMain main, int count)
+        {
+            DataGridView cars = Ui.Get<DataGridView>(main, "dtaCars");
+            main.Activate();
+            Ui.WaitFor(() => cars.Rows.Count == count);
+            return cars;
+        }
+
         /// <summary>A click on a grid's row, as the grid raises it.</summary>
         static void ClickRow(DataGridView grid, int row)
         {
@@ -189,9 +198,7 @@ namespace JALVONOR.Tests
                 frmMain main = Yard.LogIn(Yard.NewRailroad(rail, rail + "u", "pw"), rail + "u", "pw");
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Railroads] VALUES ('CSX')");
                 AddCar(rail, "C1", "Mill", "East", "Coal", "12/1/2026");
-                DataGridView cars = Ui.Get<DataGridView>(main, "dtaCars");
-                main.Activate();
-                Ui.WaitFor(() => cars.Rows.Count == 1);
+                DataGridView cars = Cars(main, 1);
 
                 ClickRow(cars, 0);
                 main.frmMain_Load(null, null);
@@ -218,10 +225,7 @@ namespace JALVONOR.Tests
                 frmMain main = Yard.LogIn(Yard.NewRailroad(rail, rail + "u", "pw"), rail + "u", "pw");
                 AddCar(rail, "C1", "Mill", "East", "Coal", "12/1/2026");
                 AddCar(rail, "C2", "Mill", "East", "Coal", "12/1/2026");
-                DataGridView cars = Ui.Get<DataGridView>(main, "dtaCars");
-                main.Activate();
-                Ui.WaitFor(() => cars.Rows.Count == 2);
-                ClickRow(cars, 1);
+                ClickRow(Cars(main, 2), 1);
 
                 Ui.Click(main, "cmdRemove");
                 frmAdminData remove = Ui.Find<frmAdminData>();
@@ -231,9 +235,7 @@ namespace JALVONOR.Tests
                 list.CurrentCell = list[0, 1];
                 Ui.Click(remove, "cmdRemove");
                 Ui.Click(remove, "cmdBack");
-                main.Activate();
-                Ui.WaitFor(() => cars.Rows.Count == 1);
-                Assert.Equal("C1", cars.Rows[0].Cells["CarID"].Value);
+                Assert.Equal("C1", Cars(main, 1).Rows[0].Cells["CarID"].Value);
 
                 Ui.Answer("OK");
                 Ui.Click(main, "cmdOutbound");
