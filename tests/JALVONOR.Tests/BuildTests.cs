@@ -195,7 +195,7 @@ namespace JALVONOR.Tests
             Ui.Run(() =>
             {
                 string rail = Yard.NewName("Rail");
-                frmMain main = Yard.LogIn(Yard.NewRailroad(rail, rail + "u", "pw"), rail + "u", "pw");
+                frmMain main = Yard.Main(rail);
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Railroads] VALUES ('CSX')");
                 AddCar(rail, "C1", "Mill", "East", "Coal", "12/1/2026");
                 DataGridView cars = Cars(main, 1);
@@ -222,7 +222,7 @@ namespace JALVONOR.Tests
             Ui.Run(() =>
             {
                 string rail = Yard.NewName("Rail");
-                frmMain main = Yard.LogIn(Yard.NewRailroad(rail, rail + "u", "pw"), rail + "u", "pw");
+                frmMain main = Yard.Main(rail);
                 AddCar(rail, "C1", "Mill", "East", "Coal", "12/1/2026");
                 AddCar(rail, "C2", "Mill", "East", "Coal", "12/1/2026");
                 ClickRow(Cars(main, 2), 1);

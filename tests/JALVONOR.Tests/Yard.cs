@@ -43,10 +43,16 @@ namespace JALVONOR.Tests
             return Ui.Find<frmMain>();
         }
 
+        /// <summary>A new railroad, logged in, at its main window.</summary>
+        public static frmMain Main(string rail)
+        {
+            return LogIn(NewRailroad(rail, rail + "u", "pw"), rail + "u", "pw");
+        }
+
         /// <summary>A new railroad, logged in, with its build window open.</summary>
         public static frmBuild Build(string rail)
         {
-            frmMain main = LogIn(NewRailroad(rail, rail + "u", "pw"), rail + "u", "pw");
+            frmMain main = Main(rail);
             Ui.Click(main, "cmdBuild");
             return Ui.Find<frmBuild>();
         }
