@@ -3,7 +3,8 @@
 CREATE DATABASE [JALVONORMaster];
 
 -- Level: 1 public, 2 yard operator, 3 administrator. Flag: '0' as registration writes it.
-CREATE TABLE [JALVONORMaster].[dbo].[Users] ([User] varchar(20), [Password] varchar(20), [Database] varchar(30), [Level] varchar(1), [Flag] varchar(1));
+-- Password: clsCommonCommands.hashPassword's salt and hash, never the password itself.
+CREATE TABLE [JALVONORMaster].[dbo].[Users] ([User] varchar(20), [Password] varchar(100), [Database] varchar(30), [Level] varchar(1), [Flag] varchar(1));
 CREATE TABLE [JALVONORMaster].[dbo].[Railroads] ([Railroad] varchar(30));
 CREATE TABLE [JALVONORMaster].[dbo].[NewKey] ([Key] varchar(30));
 CREATE TABLE [JALVONORMaster].[dbo].[ToSpot] (CarID varchar(10), Industry varchar(30), District varchar(30));

@@ -1,5 +1,7 @@
+using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Security.Cryptography;
 
 namespace JALVONOR
 {
@@ -30,6 +32,37 @@ namespace JALVONOR
                 da.Fill(ds);
             }
             return ds;
+        }
+
+        /// <summary>
+        /// A password as the Users table keeps it: a random salt and the password's PBKDF2
+        /// (SHA-256) hash with that salt, both in Base64, joined by ':'.
+        /// </summary>
+        public static string hashPassword(string password)
+        {
+            byte[] salt = new byte[16];
+            using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
+            {
+                rng.GetBytes(salt);
+            }
+            return Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(derive(password, salt));
+        }
+
+        /// <summary>
+        /// True when the stored value is hashPassword's for this password.
+        /// </summary>
+        public static bool checkPassword(string password, string stored)
+        {
+            string[] parts = stored.Split(':');
+            return parts.Length == 2 && Convert.ToBase64String(derive(password, Convert.FromBase64String(parts[0]))) == parts[1];
+        }
+
+        private static byte[] derive(string password, byte[] salt)
+        {
+            using (Rfc2898DeriveBytes kdf = new Rfc2898DeriveBytes(password, salt, 100000, HashAlgorithmName.SHA256))
+            {
+                return kdf.GetBytes(32);
+            }
         }
 
         private static SqlCommand newCommand(string strSQL, SqlConnection SQLConn, string[] values)

@@ -91,7 +91,7 @@ namespace JALVONOR
 
         private void cmdRemove_Click(object sender, EventArgs e)
         {
-            
+            if (DataGrid1.CurrentCell == null) return;
             DataGrid1.CurrentCell = DataGrid1[0, DataGrid1.CurrentCell.RowIndex];
 
             switch (strType)

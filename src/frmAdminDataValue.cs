@@ -36,7 +36,7 @@ namespace JALVONOR
                     clsCommonCommands.sendSQLCommand("INSERT INTO [" + frmVar.strRail + "].[dbo].[Tracks] ([Track], [District]) VALUES (@p0, @p1)", txtVal1.Text, dbcVal2.Text);
                     break;
                 case "User":
-                    clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[Users] VALUES (@p0, @p1, @p2, '1', '0')", txtVal1.Text, dbcVal2.Text, frmVar.strRail);
+                    clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[Users] VALUES (@p0, @p1, @p2, '1', '0')", txtVal1.Text, clsCommonCommands.hashPassword(dbcVal2.Text), frmVar.strRail);
                     break;
             }
 

@@ -39,7 +39,7 @@ namespace JALVONOR
             DataSet dsUser = clsCommonCommands.getDataSet("SELECT [Password], [Database] FROM [JALVONORMaster].[dbo].[Users] WHERE [User]=@p0", txtUser.Text);
             foreach (DataRow row in dsUser.Tables[0].Rows)
             {
-                if (row["Password"].ToString() == txtPass.Text)
+                if (clsCommonCommands.checkPassword(txtPass.Text, row["Password"].ToString()))
                 {
                     frmVar.strRail = row["Database"].ToString();
                     Hide();

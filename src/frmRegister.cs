@@ -82,7 +82,7 @@ namespace JALVONOR {
                 } else {
                     if (this.optPub.Checked == true) {
                         if (this.dtaRail.Text != "") {
-                            clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[Users] VALUES ('" + sqlValue(this.txtUser.Text) + "', '" + sqlValue(this.txtPass.Text) + "', '" + sqlValue(this.dtaRail.Text) + "', '1', '0')");
+                            clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[Users] VALUES ('" + sqlValue(this.txtUser.Text) + "', '" + sqlValue(clsCommonCommands.hashPassword(this.txtPass.Text)) + "', '" + sqlValue(this.dtaRail.Text) + "', '1', '0')");
 
                             MessageBox.Show("User successfully created!", "Alert");
                             parentLogin.Show();
@@ -121,7 +121,7 @@ namespace JALVONOR {
                                 SQLConn.Close();
 
                                 if (pass) {
-                                    clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[Users] VALUES ('" + sqlValue(this.txtUser.Text) + "', '" + sqlValue(this.txtPass.Text) + "', '" + sqlValue(this.dtaRail.Text) + "', '2', '0')");
+                                    clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[Users] VALUES ('" + sqlValue(this.txtUser.Text) + "', '" + sqlValue(clsCommonCommands.hashPassword(this.txtPass.Text)) + "', '" + sqlValue(this.dtaRail.Text) + "', '2', '0')");
                                     clsCommonCommands.sendSQLCommand("DELETE FROM [" + sqlName(this.dtaRail.Text) + "].[dbo].[Keys] WHERE [Keys] = '" + sqlValue(strUserKey) + "'");
 
                                     MessageBox.Show("User successfully created!", "Alert");
@@ -154,7 +154,7 @@ namespace JALVONOR {
                                 SQLComm.Connection = SQLConn;
                                 SQLConn.Open();
 
-                                SQLComm.CommandText = "SELECT * FROM [" + sqlName(this.dtaRail.Text) + "].[dbo].[Keys]";
+                                SQLComm.CommandText = "SELECT * FROM [" + sqlName(this.dtaRail.Text) + "].[dbo].[Keys] WHERE [Level] = '3'";
                                 SQLReader = SQLComm.ExecuteReader();
 
                                 pass = false;
@@ -169,7 +169,7 @@ namespace JALVONOR {
                                 SQLConn.Close();
 
                                 if (pass) {
-                                    clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[Users] VALUES ('" + sqlValue(this.txtUser.Text) + "', '" + sqlValue(this.txtPass.Text) + "', '" + sqlValue(this.dtaRail.Text) + "', '3', '0')");
+                                    clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[Users] VALUES ('" + sqlValue(this.txtUser.Text) + "', '" + sqlValue(clsCommonCommands.hashPassword(this.txtPass.Text)) + "', '" + sqlValue(this.dtaRail.Text) + "', '3', '0')");
                                     clsCommonCommands.sendSQLCommand("DELETE FROM [" + sqlName(this.dtaRail.Text) + "].[dbo].[Keys] WHERE [Keys] = '" + sqlValue(strUserKey) + "'");
 
                                     MessageBox.Show("User successfully created!", "Alert");
@@ -262,8 +262,9 @@ namespace JALVONOR {
                                     theCreationForm.addStep();
                                     System.Windows.Forms.Application.DoEvents();
 
+                                    // A key whose Level is '3' registers an administrator; any key registers a yard operator.
                                     clsCommonCommands.sendSQLCommand("CREATE TABLE [" + sqlName(this.txtRail.Text) + "].[dbo].[Keys] " +
-                                        "(Keys varchar(30))");
+                                        "(Keys varchar(30), [Level] varchar(1))");
                                     theCreationForm.addStep();
                                     System.Windows.Forms.Application.DoEvents();
 
@@ -321,7 +322,7 @@ namespace JALVONOR {
                                     theCreationForm.addStep();
                                     System.Windows.Forms.Application.DoEvents();
 
-                                    clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[Users] VALUES ('" + sqlValue(this.txtUser.Text) + "', '" + sqlValue(this.txtPass.Text) + "', '" + sqlValue(this.txtRail.Text) + "', '3', '0')");
+                                    clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[Users] VALUES ('" + sqlValue(this.txtUser.Text) + "', '" + sqlValue(clsCommonCommands.hashPassword(this.txtPass.Text)) + "', '" + sqlValue(this.txtRail.Text) + "', '3', '0')");
                                     theCreationForm.addStep();
                                     System.Windows.Forms.Application.DoEvents();
 

@@ -37,6 +37,9 @@ namespace JALVONOR.Tests
             {
                 string rail = Yard.NewName("Rail");
                 Yard.Build(rail);
+                frmAdminData none = Edit("Car");
+                Ui.Click(none, "cmdRemove");
+                Ui.Click(none, "cmdBack");
                 foreach (string car in new[] { "C1", "C2" })
                 {
                     Yard.Sql(rail, "INSERT INTO [R].[dbo].[Basic] ([CarID]) VALUES (@p0)", car);
@@ -48,7 +51,7 @@ namespace JALVONOR.Tests
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Industries] VALUES ('Mill', 'East', 'Coal')");
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Railroads] VALUES ('CSX')");
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Tracks] VALUES ('T1', 'West')");
-                Yard.Sql(rail, "INSERT INTO [R].[dbo].[Keys] VALUES ('k1')");
+                Yard.Sql(rail, "INSERT INTO [R].[dbo].[Keys] VALUES ('k1', '2')");
                 clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[Users] VALUES (@p0, 'pw', @p1, '1', '0')", rail + "x", rail);
 
                 var cases = new[]
@@ -115,7 +118,8 @@ namespace JALVONOR.Tests
                 }
                 Assert.Equal(1, Count("SELECT * FROM [" + rail + "].[dbo].[Industries] WHERE [Industry]=@p0 AND [District]='Industry2' AND [Commodity]=''", rail + "Industry"));
                 Assert.Equal(1, Count("SELECT * FROM [" + rail + "].[dbo].[Tracks] WHERE [Track]=@p0 AND [District]='Track2'", rail + "Track"));
-                Assert.Equal(1, Count("SELECT * FROM [JALVONORMaster].[dbo].[Users] WHERE [User]=@p0 AND [Password]='User2' AND [Database]=@p1 AND [Level]='1' AND [Flag]='0'", rail + "User", rail));
+                DataTable user = Ui.Query("SELECT [Password] FROM [JALVONORMaster].[dbo].[Users] WHERE [User]=@p0 AND [Database]=@p1 AND [Level]='1' AND [Flag]='0'", rail + "User", rail);
+                Assert.True(clsCommonCommands.checkPassword("User2", user.Rows.Cast<DataRow>().Single()[0].ToString()));
                 Assert.True(Ui.Find<frmBuild>().Visible);
             });
         }

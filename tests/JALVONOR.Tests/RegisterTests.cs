@@ -24,6 +24,15 @@ namespace JALVONOR.Tests
             return Ui.Query("SELECT * FROM [JALVONORMaster].[dbo].[Users] WHERE [User]=@p0", user);
         }
 
+        /// <summary>The user's row, its password checked against the stored hash and left out.</summary>
+        static object[] HashedUser(string user, string password)
+        {
+            object[] row = User(user).Rows[0].ItemArray;
+            Assert.NotEqual(password, row[1]);
+            Assert.True(clsCommonCommands.checkPassword(password, row[1].ToString()));
+            return new[] { row[0], row[2], row[3], row[4] };
+        }
+
         [Fact]
         public void NewRailroad_OnAMasterWithNoRailroad_MakesItsDatabase()
         {
@@ -41,7 +50,7 @@ namespace JALVONOR.Tests
                 }
                 Assert.Equal("Empty", Ui.Query("SELECT [Contents] FROM [" + rail + "].[dbo].[Contents]").Rows[0][0]);
                 Assert.Single(Ui.Query("SELECT * FROM [JALVONORMaster].[dbo].[Railroads] WHERE [Railroad]=@p0", rail).Rows);
-                Assert.Equal(new object[] { rail + "a", "pw", rail, "3", "0" }, User(rail + "a").Rows[0].ItemArray);
+                Assert.Equal(new object[] { rail + "a", rail, "3", "0" }, HashedUser(rail + "a", "pw"));
                 Assert.Empty(Ui.Query("SELECT * FROM [JALVONORMaster].[dbo].[NewKey]").Rows);
             });
         }
@@ -57,7 +66,7 @@ namespace JALVONOR.Tests
                 Ui.Answer("OK");
                 Ui.Click(register, "cmdNext");
 
-                Assert.Equal(new object[] { rail + "p", "pub", rail, "1", "0" }, User(rail + "p").Rows[0].ItemArray);
+                Assert.Equal(new object[] { rail + "p", rail, "1", "0" }, HashedUser(rail + "p", "pub"));
             });
         }
 
@@ -68,8 +77,9 @@ namespace JALVONOR.Tests
             {
                 string rail = Yard.NewName("Rail");
                 frmLogin login = Yard.NewRailroad(rail, rail + "a", "pw");
-                Yard.Sql(rail, "INSERT INTO [R].[dbo].[Keys] VALUES ('op-key')");
-                Yard.Sql(rail, "INSERT INTO [R].[dbo].[Keys] VALUES ('admin-key')");
+                Yard.Sql(rail, "INSERT INTO [R].[dbo].[Keys] VALUES ('op-key', '2')");
+                Yard.Sql(rail, "INSERT INTO [R].[dbo].[Keys] VALUES ('admin-key', '3')");
+                Yard.Sql(rail, "INSERT INTO [R].[dbo].[Keys] VALUES ('op-key2', '2')");
 
                 frmRegister register = Open(login, "optYardOp", rail, rail + "o", "op");
                 Ui.Answer("OK", "not-a-key");
@@ -84,11 +94,17 @@ namespace JALVONOR.Tests
                 Assert.Equal("2", User(rail + "o").Rows[0]["Level"]);
 
                 register = Open(login, "optAdmin", rail, rail + "d", "ad");
+                Ui.Answer("OK", "op-key2");
+                Ui.Answer("OK");
+                Ui.Click(register, "cmdNext");
+                Assert.Equal("Error", Ui.Answered.Last());
+                Assert.Empty(User(rail + "d").Rows);
+
                 Ui.Answer("OK", "admin-key");
                 Ui.Answer("OK");
                 Ui.Click(register, "cmdNext");
                 Assert.Equal("3", User(rail + "d").Rows[0]["Level"]);
-                Assert.Empty(Ui.Query("SELECT * FROM [" + rail + "].[dbo].[Keys]").Rows);
+                Assert.Equal("op-key2", Ui.Query("SELECT * FROM [" + rail + "].[dbo].[Keys]").Rows.Cast<DataRow>().Single()["Keys"]);
             });
         }
 
@@ -104,7 +120,7 @@ namespace JALVONOR.Tests
                 Ui.Click(register, "cmdNext");
 
                 Assert.Equal("Error", Ui.Answered.Last());
-                Assert.Equal("pw", User(rail + "a").Rows.Cast<DataRow>().Single()["Password"]);
+                Assert.True(clsCommonCommands.checkPassword("pw", User(rail + "a").Rows.Cast<DataRow>().Single()["Password"].ToString()));
             });
         }
     }
