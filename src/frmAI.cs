@@ -157,6 +157,7 @@ namespace JALVONOR
                 }
 
                 CountReader = null;
+                CountConnection.Close();
 
                 if (DialogResult.Yes == MessageBox.Show("Are you sure you want to inbound " + Insert1Count + " cars?", "Auto-Inbound", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
@@ -223,7 +224,7 @@ namespace JALVONOR
                         }
 
                         CarReader.Close();
-                        IndReader.Close();
+                        IndReader?.Close();
 
                         // Yields each CarID in InbCarCom once. For example, rows (C1,A), (C1,A),
                         // (C1,B) become (C1,A), (C1,B) after DISTINCT, then just C1 after GROUP
@@ -232,6 +233,7 @@ namespace JALVONOR
                         CarReader = CarCommand.ExecuteReader();     
 
                         List<string> IndList = new List<string>();
+                        Random rand = new Random();
 
                         while (CarReader.Read())
                         {
@@ -270,7 +272,12 @@ namespace JALVONOR
                             // list is built. Any rows left are cleared after the loop.
                             clsCommonCommands.sendSQLCommand("DELETE FROM [" + frmVar.strRail + "].[dbo].[InbCarCom] WHERE [CarID]='" + SqlText(CarReader["CarID"]) + "'");
 
-                            Random rand = new Random();
+                            // A car whose commodities no industry receives is not inbounded.
+                            if (IndList.Count == 0)
+                            {
+                                continue;
+                            }
+
                             // The upper bound of Next is exclusive, so with 3 industries the index
                             // is 0, 1 or 2.
                             int i = rand.Next(0, IndList.Count);
@@ -345,6 +352,10 @@ namespace JALVONOR
                             ContList.Clear();
                         }
 
+                        CarConnection.Close();
+                        ContConnection.Close();
+                        IndConnection.Close();
+
                         // Both work tables are emptied so the next time the form opens it starts
                         // from a fresh list.
                         clsCommonCommands.sendSQLCommand("DELETE FROM [" + frmVar.strRail + "].[dbo].[CarTypes]");
@@ -354,6 +365,8 @@ namespace JALVONOR
                         parentBuild.Show();
                         Close();
                     }
+
+                    this.Cursor = Cursors.Default;
                 }
             }
             else

@@ -69,7 +69,7 @@ namespace JALVONOR
             Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             Name = "frmDynaSel";
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Activated += new System.EventHandler(this.frmDynaSel_Load);
+            this.Load += new System.EventHandler(this.frmDynaSel_Load);
             fraDisplay.ResumeLayout(false);
             ResumeLayout(false);
 

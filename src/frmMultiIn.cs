@@ -139,9 +139,9 @@ namespace JALVONOR
         }
 
         private void cmdCreate_Click(object sender, EventArgs e) {
-            // All five fields must be non-empty. The district is not checked, and it is blank
-            // until a destination with a known district is picked.
-            if ((this.cboContents.Text != "") && (this.cboDest.Text != "") && (this.cboIntention.Text != "") && (this.cboArrival.Text != "") && (this.txtDate.Text != "")) {
+            // All five fields must be filled in, the date's mask completely. The district is not
+            // checked, and it is blank until a destination with a known district is picked.
+            if ((this.cboContents.Text != "") && (this.cboDest.Text != "") && (this.cboIntention.Text != "") && (this.cboArrival.Text != "") && this.txtDate.MaskCompleted) {
                 // Grid rows must reach the database first. Newly added cars have a NULL GroupID
                 // until the UPDATE below stamps them.
                 this.da.Update(this.sTable);
@@ -298,6 +298,7 @@ namespace JALVONOR
                 this.sendParamCommand("INSERT INTO [" + frmVar.strRail + "].[dbo].[Inbound] VALUES (@p0, @p1, @p2, @p3, @p4, @p5, '', '', 'Yes', @p6)", this.strArr, this.strDate, this.strDest, this.strDist, this.strCont, this.strInt, this.strID);
                 this.sendParamCommand("INSERT INTO [" + frmVar.strRail + "].[dbo].[Position] VALUES (@p0, 'Inbound', '0', '', '0', '00:00', '1/1/2001', @p1)", this.strArr, this.strID);
             }
+            connection.Close();
             // Runs only after every car has been posted, so an exception part way through leaves
             // MultiIn in place.
             clsCommonCommands.sendSQLCommand("DELETE FROM [" + frmVar.strRail + "].[dbo].[MultiIn]");

@@ -200,7 +200,7 @@ namespace JALVONOR
         {
             if (!(frmBuild.Outbound))
             {
-                if (!(cboDelivered.Text == "") && !(txtDate.Text == ""))
+                if (!(cboDelivered.Text == "") && txtDate.MaskCompleted)
                 {
                     clsCommonCommands.sendSQLCommand("UPDATE [" + frmVar.strRail + "].[dbo].[Basic] SET " +
                                     "[DateMoved]='" + SqlText(txtDate.Text) + "', [Status]='', [CurrentLocation]='" +
@@ -289,7 +289,7 @@ namespace JALVONOR
 
             if ((frmBuild.Outbound))
             {
-                if (!(cboDelivered.Text == "") && !(txtDate.Text == ""))
+                if (!(cboDelivered.Text == "") && txtDate.MaskCompleted)
                 {
                     this.Hide();
                     parentBuildForm.frmBuild_Load(null, null);

@@ -36,7 +36,7 @@ namespace JALVONOR.Tests
         }
 
         [Fact]
-        public void AutoInbound_InboundsTheTypedCarsOnly_AndRefusesNoIntention()
+        public void AutoInbound_InboundsTheTypedCarsThatAnIndustryReceives_AndRefusesNoIntention()
         {
             Ui.Run(() =>
             {
@@ -45,7 +45,9 @@ namespace JALVONOR.Tests
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Railroads] VALUES ('CSX')");
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Contents] VALUES ('Paper', 'XM')");
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Industries] VALUES ('Mill', 'East', 'Paper')");
+                Yard.Sql(rail, "INSERT INTO [R].[dbo].[Contents] VALUES ('Ore', 'G')");
                 AddCar(rail, "C1", "CSX", "Outbound", "Empty", "1/1/2001");
+                AddCar(rail, "C2", "CSX", "Outbound", "Empty", "1/1/2001");
                 AddCar(rail, "C9", "CSX", "Outbound", "Empty", "1/1/2001");
                 Yard.Sql(rail, "INSERT INTO [R].[dbo].[Outbound] VALUES ('CSX', '11/1/2026', 'Empty', '1', 'C1')");
 
@@ -58,6 +60,10 @@ namespace JALVONOR.Tests
                 ClickRow(available, 0);
                 Ui.Click(inbound, "cmdRight");
                 Assert.Equal("XM", Row(rail, "CarTypes", "C1")["Type"]);
+                Ui.Get<TabControl>(inbound, "tabSel").SelectedIndex = 3;
+                ClickRow(available, 0);
+                Ui.Click(inbound, "cmdRight");
+                Assert.Equal("G", Row(rail, "CarTypes", "C2")["Type"]);
 
                 Ui.Answer("OK");
                 Ui.Click(inbound, "cmdOK");
@@ -74,8 +80,24 @@ namespace JALVONOR.Tests
                 Assert.Equal(new object[] { "CSX", "Inbound", "0", "", "0", "00:00", "1/1/2001", "C1" }, Row(rail, "Position", "C1").ItemArray);
                 Assert.Equal(new object[] { "CSX", "12/1/2026", "Mill", "East", "Paper", "LI/EO", "", "", "", "C1" }, Row(rail, "Inbound", "C1").ItemArray);
                 Assert.Equal("0", Row(rail, "Outbound", "C1")["Current"]);
+                Assert.Equal("Outbound", Row(rail, "Basic", "C2")["LocationDistrict"]);
                 Assert.Equal("Outbound", Row(rail, "Basic", "C9")["LocationDistrict"]);
                 Assert.Empty(Ui.Query("SELECT * FROM [" + rail + "].[dbo].[CarTypes]").Rows);
+                Assert.True(build.Visible);
+
+                // A railroad with no cars here inbounds none.
+                Yard.Sql(rail, "INSERT INTO [R].[dbo].[Railroads] VALUES ('NS')");
+                Ui.Click(build, "cmdInbound");
+                select = Ui.Loaded<frmDynaSel>("dbcOpt");
+                select.dbcOpt.Text = "NS";
+                Ui.Click(select, "cmdOK");
+                inbound = Ui.Find<frmAI>();
+                Ui.Get<ComboBox>(inbound, "cboIntention").SelectedIndex = 0;
+                Ui.Answer("Yes");
+                Ui.Answer("OK", "12/2/2026");
+                Ui.Answer("OK");
+                Ui.Click(inbound, "cmdOK");
+                Assert.Equal("Alert", Ui.Answered.Last());
                 Assert.True(build.Visible);
             });
         }
@@ -99,6 +121,8 @@ namespace JALVONOR.Tests
                     Ui.Click(build, "cmdEmpty");
                     frmDynaSel select = Ui.Loaded<frmDynaSel>("dbcOpt");
                     select.dbcOpt.Text = option;
+                    // The user goes to another window and back before choosing Set.
+                    typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, new object[] { System.EventArgs.Empty });
                     Ui.Answer("Yes");
                     Ui.Click(select, "cmdOK");
                     Assert.True(build.Visible);
@@ -170,6 +194,13 @@ namespace JALVONOR.Tests
                     multi.cboContents.Text = "Coal";
                     multi.cboIntention.Text = "LI/LO";
                     multi.cboArrival.Text = "CSX";
+                    if (tab == 0)
+                    {
+                        Ui.Answer("OK");
+                        Ui.Click(multi, "cmdCreate");
+                        Assert.Equal("Error", Ui.Answered.Last());
+                        Assert.Empty(Ui.Query("SELECT * FROM [" + rail + "].[dbo].[MultiIn]").Rows);
+                    }
                     multi.txtDate.Text = "12/01/2026";
                     Ui.Click(multi, "cmdCreate");
                 }
@@ -205,6 +236,11 @@ namespace JALVONOR.Tests
                 Ui.Click(main, "cmdOutbound");
                 frmSetOutbound outbound = Ui.Loaded<frmSetOutbound>("cboDelivered");
                 outbound.cboDelivered.SelectedIndex = 0;
+                Ui.Answer("OK");
+                Ui.Click(outbound, "Command1");
+                Assert.Equal("Error", Ui.Answered.Last());
+                Assert.Equal("Mill", Row(rail, "Basic", "C1")["CurrentLocation"]);
+
                 outbound.txtDate.Text = "12/05/2026";
                 Ui.Click(outbound, "Command1");
 
@@ -256,6 +292,11 @@ namespace JALVONOR.Tests
                 Ui.Click(build, "cmdOutbound");
                 frmSetOutbound outbound = Ui.Loaded<frmSetOutbound>("cboDelivered");
                 outbound.cboDelivered.SelectedIndex = 0;
+                Ui.Answer("OK");
+                Ui.Click(outbound, "Command1");
+                Assert.Equal("Error", Ui.Answered.Last());
+                Assert.True(outbound.Visible);
+
                 outbound.txtDate.Text = "12/05/2026";
                 Ui.Click(outbound, "Command1");
 

@@ -136,7 +136,7 @@ namespace JALVONOR.Tests
             return form;
         }
 
-        /// <summary>The newest form of the type, once its list has loaded on Activated.</summary>
+        /// <summary>The newest form of the type, once its list has loaded (on Load or Activated).</summary>
         public static T Loaded<T>(string list) where T : Form
         {
             T form = Find<T>();
