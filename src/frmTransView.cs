@@ -52,6 +52,7 @@ namespace JALVONOR
                 while(!task.IsCompleted)
                     Application.DoEvents();
                 task.Wait();
+                proxy.Close();
             }
             catch (Exception ex)
             {
@@ -65,6 +66,7 @@ namespace JALVONOR
                 frmEX.Response = frmEx.ContinueType.ShowBuildTrain;
                 frmEX.Parent = this;
                 frmEX.ShowDialog();
+                return;
             }
 
             lblStat.Text = "Waiting on user...";
@@ -74,7 +76,7 @@ namespace JALVONOR
             sfd.DefaultExt = ".pdf";
             sfd.Title = "Save PDF As...";
             sfd.Filter = "PDF Files|*.pdf";
-            sfd.ShowDialog();
+            bool saved = sfd.ShowDialog() == DialogResult.OK;
 
             lblStat.Text = "Downloading PDF...";
             Application.DoEvents();
@@ -84,7 +86,7 @@ namespace JALVONOR
                 request.Credentials = new NetworkCredential("reporting", "<ftp-password>");
                 byte[] fileData = request.DownloadData("ftp://reports.example/" + PdfName);
 
-                File.WriteAllBytes(sfd.FileName, fileData);
+                if (saved) File.WriteAllBytes(sfd.FileName, fileData);
             }
 
             lblStat.Text = "Deleting data on server...";
@@ -95,7 +97,7 @@ namespace JALVONOR
             req.Credentials = new NetworkCredential("reporting", "<ftp-password>");
             FtpWebResponse res = null;
 
-            var task2 = Task.Factory.StartNew(() => res = (FtpWebResponse)req.GetResponse());
+            var task2 = Task.Factory.StartNew(() => (res = (FtpWebResponse)req.GetResponse()).Close());
             
             clsCommonCommands.sendSQLCommand("DELETE FROM [JALVONORMaster].[dbo].[ToSpot]");
             clsCommonCommands.sendSQLCommand("DELETE FROM [JALVONORMaster].[dbo].[InbCarCom]");
@@ -103,7 +105,7 @@ namespace JALVONOR
 
             lblStat.Text = "Waiting on user...";
 
-            if(MessageBox.Show("Would you like to view the file now?", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if(saved && MessageBox.Show("Would you like to view the file now?", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 lblStat.Text = "Opening PDF...";
                 System.Diagnostics.Process.Start(sfd.FileName);

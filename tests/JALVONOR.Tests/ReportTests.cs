@@ -46,11 +46,58 @@ namespace JALVONOR.Tests
                 Assert.Contains("S1  Mill  East", pdf);
                 Assert.Contains("I1  Coal", pdf);
                 Assert.Contains("O1  T1  West  3", pdf);
-                foreach (string table in new[] { "ToSpot", "InbCarCom", "OtbCars" })
+                AssertStagingCleared();
+
+                // Cancel in the save dialog saves nothing; the server is cleared all the same.
+                clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[ToSpot] VALUES ('S2', 'Mill', 'East')");
+                Ui.Answer("OK", "43");
+                Ui.Answer("Cancel");
+                Ui.Click(Ui.Find<frmBuild>(), "cmdTrans");
+                Ui.WaitForAnswers();
+                Ui.WaitFor(() => Directory.GetFiles(ftp).Length == 0 && !Application.OpenForms.OfType<frmTransView>().Any());
+                Assert.Equal("Save PDF As...", Ui.Answered.Last());
+                AssertStagingCleared();
+
+                // The report service fails: its error is shown, and Continue goes back to Build
+                // without asking where to save.
+                bool saveAsked = false;
+                Timer watch = new Timer { Interval = 100 };
+                watch.Tick += (s, e) =>
                 {
-                    Assert.Empty(Ui.Query("SELECT * FROM [JALVONORMaster].[dbo].[" + table + "]").Rows);
+                    Form save = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Save PDF As...");
+                    if (save == null) return;
+                    saveAsked = true;
+                    Ui.All<Button>(save).First(b => b.Text == "Cancel").PerformClick();
+                };
+                clsCommonCommands.sendSQLCommand("INSERT INTO [JALVONORMaster].[dbo].[ToSpot] VALUES ('S3', 'Mill', 'East')");
+                Directory.Move(ftp, ftp + ".off");
+                try
+                {
+                    watch.Start();
+                    Ui.Answer("OK", "44");
+                    Ui.Answer("Continue");
+                    Ui.Click(Ui.Find<frmBuild>(), "cmdTrans");
+                    Ui.WaitForAnswers();
+                    Ui.WaitFor(() => !Application.OpenForms.OfType<frmTransView>().Any());
                 }
+                finally
+                {
+                    watch.Dispose();
+                    Directory.Move(ftp + ".off", ftp);
+                }
+                Assert.Equal("An Error Occurred", Ui.Answered.Last());
+                Assert.False(saveAsked);
+                Assert.True(Ui.Find<frmBuild>().Visible);
+                AssertStagingCleared();
             });
+        }
+
+        static void AssertStagingCleared()
+        {
+            foreach (string table in new[] { "ToSpot", "InbCarCom", "OtbCars" })
+            {
+                Assert.Empty(Ui.Query("SELECT * FROM [JALVONORMaster].[dbo].[" + table + "]").Rows);
+            }
         }
     }
 }
